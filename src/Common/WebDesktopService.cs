@@ -5,7 +5,7 @@ using System.Net.Security;
 using System.Security.Cryptography.X509Certificates;
 using System.Web.Services.Protocols;
 using System.Windows.Forms;
-using OutlookWebdesktopConnector.Common.WebReference;
+using OutlookWebdesktopConnector.Common.Service;
 
 namespace OutlookWebdesktopConnector.Common {
     public class WebDesktopService {
@@ -129,7 +129,7 @@ namespace OutlookWebdesktopConnector.Common {
     }
 
     public class Classificator {
-        public int Id { get; set; }
+        public long Id { get; set; }
         public string Name { get; set; }
     }
 

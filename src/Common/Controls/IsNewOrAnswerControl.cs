@@ -3,9 +3,11 @@ using System.Windows.Forms;
 
 namespace OutlookWebdesktopConnector.Common.Controls
 {
+    using OutlookWebdesktopConnector.Common.Service;
+
     public partial class IsNewOrAnswerControl : ControlBase, IWizardPage
     {
-        private readonly WebDesktopService _webDesktopService;
+        private readonly IWebDesktopService _webDesktopService;
         private readonly MailProcessor _mailProcessor;
 
         private bool _hasLoaded;
@@ -15,7 +17,7 @@ namespace OutlookWebdesktopConnector.Common.Controls
         private TypeSelectControl _typeSelectControl;
         private TypeSelectControl _answerTypeSelectControl;
 
-        public IsNewOrAnswerControl(WebDesktopService webDesktopService, MailProcessor mailProcessor)
+        public IsNewOrAnswerControl(IWebDesktopService webDesktopService, MailProcessor mailProcessor)
         {
             _webDesktopService = webDesktopService;
             _mailProcessor = mailProcessor;

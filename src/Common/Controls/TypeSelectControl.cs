@@ -9,16 +9,18 @@ using OutlookWebdesktopConnector.Common.Properties;
 
 namespace OutlookWebdesktopConnector.Common.Controls
 {
+    using OutlookWebdesktopConnector.Common.Service;
+
     /// <summary>
     /// Wizard page for choosing the document type, its register and, except for replies, a storage
     /// location; each list narrows as the user types into the search box above it.
     /// </summary>
     public class TypeSelectControl : ControlBase, IWizardPage
     {
-        private readonly WebDesktopService _webDesktopService;
+        private readonly IWebDesktopService _webDesktopService;
         private readonly MailProcessor _mailProcessor;
         private readonly IWizardPage _parent;
-        private readonly List<RegType> _dataTypeItems = new List<RegType>();
+        private readonly List<AnswerOrRegType> _dataTypeItems = new List<AnswerOrRegType>();
         private AttachmentControl _attachmentControl;
         private ChooseOriginalDocumentControl _chooseOriginalDocumentControl;
 
@@ -34,7 +36,7 @@ namespace OutlookWebdesktopConnector.Common.Controls
         private SearchTextBox sbxCounter;
         private ErrorProvider errorProvider;
 
-        public TypeSelectControl(WebDesktopService webDesktopService, MailProcessor mailProcessor, IWizardPage parent)
+        public TypeSelectControl(IWebDesktopService webDesktopService, MailProcessor mailProcessor, IWizardPage parent)
         {
             _webDesktopService = webDesktopService;
             _mailProcessor = mailProcessor;
@@ -121,7 +123,7 @@ namespace OutlookWebdesktopConnector.Common.Controls
             lbxCounter.Items.Clear();
             lbxLocation.Items.Clear();
 
-            var selectedRegType = lbxDataType.SelectedItem as RegType;
+            var selectedRegType = lbxDataType.SelectedItem as AnswerOrRegType;
             if (selectedRegType == null)
             {
                 return;
@@ -155,7 +157,7 @@ namespace OutlookWebdesktopConnector.Common.Controls
 
         private void sbxCounter_TextChanged(object sender, EventArgs e)
         {
-            var regType = lbxDataType.SelectedItem as RegType;
+            var regType = lbxDataType.SelectedItem as AnswerOrRegType;
             if (regType != null)
             {
                 FilterItems(sbxCounter, lbxCounter, lbxRegister_SelectedIndexChanged, regType.Counters);
@@ -164,7 +166,7 @@ namespace OutlookWebdesktopConnector.Common.Controls
 
         private void sbxLocation_TextChanged(object sender, EventArgs e)
         {
-            var regType = lbxDataType.SelectedItem as RegType;
+            var regType = lbxDataType.SelectedItem as AnswerOrRegType;
             if (regType != null)
             {
                 FilterItems(sbxLocation, lbxLocation, lbxLocation_SelectedIndexChanged, regType.Locations);

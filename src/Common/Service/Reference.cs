@@ -344,6 +344,630 @@ namespace OutlookWebdesktopConnector.Common.Service {
     }
 
     /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.9037.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.SoapTypeAttribute(Namespace="urn:Outlook")]
+    public partial class response1 {
+        
+        private reg_type[] reg_typesField;
+        
+        private answer_type[] answer_typesField;
+        
+        /// <remarks/>
+        public reg_type[] reg_types {
+            get {
+                return this.reg_typesField;
+            }
+            set {
+                this.reg_typesField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public answer_type[] answer_types {
+            get {
+                return this.answer_typesField;
+            }
+            set {
+                this.answer_typesField = value;
+            }
+        }
+    }
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.9037.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.SoapTypeAttribute(Namespace="urn:Outlook")]
+    public partial class reg_type {
+        
+        private long reg_type_idField;
+        
+        private string reg_type_nameField;
+        
+        private register[] registersField;
+        
+        private location[] locationsField;
+        
+        private file[] filesField;
+        
+        /// <remarks/>
+        public long reg_type_id {
+            get {
+                return this.reg_type_idField;
+            }
+            set {
+                this.reg_type_idField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public string reg_type_name {
+            get {
+                return this.reg_type_nameField;
+            }
+            set {
+                this.reg_type_nameField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public register[] registers {
+            get {
+                return this.registersField;
+            }
+            set {
+                this.registersField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public location[] locations {
+            get {
+                return this.locationsField;
+            }
+            set {
+                this.locationsField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public file[] files {
+            get {
+                return this.filesField;
+            }
+            set {
+                this.filesField = value;
+            }
+        }
+    }
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.9037.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.SoapTypeAttribute(Namespace="urn:Outlook")]
+    public partial class register {
+        
+        private long register_idField;
+        
+        private string register_nameField;
+        
+        /// <remarks/>
+        public long register_id {
+            get {
+                return this.register_idField;
+            }
+            set {
+                this.register_idField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public string register_name {
+            get {
+                return this.register_nameField;
+            }
+            set {
+                this.register_nameField = value;
+            }
+        }
+    }
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.9037.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.SoapTypeAttribute(Namespace="urn:Outlook")]
+    public partial class location {
+        
+        private long location_idField;
+        
+        private string location_nameField;
+        
+        /// <remarks/>
+        public long location_id {
+            get {
+                return this.location_idField;
+            }
+            set {
+                this.location_idField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public string location_name {
+            get {
+                return this.location_nameField;
+            }
+            set {
+                this.location_nameField = value;
+            }
+        }
+    }
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.9037.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.SoapTypeAttribute(Namespace="urn:Outlook")]
+    public partial class file {
+        
+        private string file_field_nameField;
+        
+        private long file_field_idField;
+        
+        private int file_field_statusField;
+        
+        private int file_field_typeField;
+        
+        /// <remarks/>
+        public string file_field_name {
+            get {
+                return this.file_field_nameField;
+            }
+            set {
+                this.file_field_nameField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public long file_field_id {
+            get {
+                return this.file_field_idField;
+            }
+            set {
+                this.file_field_idField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public int file_field_status {
+            get {
+                return this.file_field_statusField;
+            }
+            set {
+                this.file_field_statusField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public int file_field_type {
+            get {
+                return this.file_field_typeField;
+            }
+            set {
+                this.file_field_typeField = value;
+            }
+        }
+    }
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.9037.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.SoapTypeAttribute(Namespace="urn:Outlook")]
+    public partial class answer_type {
+        
+        private long answer_type_idField;
+        
+        private string answer_type_nameField;
+        
+        private answer_master_type[] answer_master_typesField;
+        
+        /// <remarks/>
+        public long answer_type_id {
+            get {
+                return this.answer_type_idField;
+            }
+            set {
+                this.answer_type_idField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public string answer_type_name {
+            get {
+                return this.answer_type_nameField;
+            }
+            set {
+                this.answer_type_nameField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public answer_master_type[] answer_master_types {
+            get {
+                return this.answer_master_typesField;
+            }
+            set {
+                this.answer_master_typesField = value;
+            }
+        }
+    }
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.9037.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.SoapTypeAttribute(Namespace="urn:Outlook")]
+    public partial class answer_master_type {
+        
+        private long answer_master_type_idField;
+        
+        private string answer_master_type_nameField;
+        
+        private file[] filesField;
+        
+        /// <remarks/>
+        public long answer_master_type_id {
+            get {
+                return this.answer_master_type_idField;
+            }
+            set {
+                this.answer_master_type_idField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public string answer_master_type_name {
+            get {
+                return this.answer_master_type_nameField;
+            }
+            set {
+                this.answer_master_type_nameField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public file[] files {
+            get {
+                return this.filesField;
+            }
+            set {
+                this.filesField = value;
+            }
+        }
+    }
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.9037.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.SoapTypeAttribute(Namespace="urn:Outlook")]
+    public partial class in_data2 {
+        
+        private user_data user_dataField;
+        
+        private register_data register_dataField;
+        
+        private email_data email_dataField;
+        
+        /// <remarks/>
+        public user_data user_data {
+            get {
+                return this.user_dataField;
+            }
+            set {
+                this.user_dataField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public register_data register_data {
+            get {
+                return this.register_dataField;
+            }
+            set {
+                this.register_dataField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public email_data email_data {
+            get {
+                return this.email_dataField;
+            }
+            set {
+                this.email_dataField = value;
+            }
+        }
+    }
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.9037.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.SoapTypeAttribute(Namespace="urn:Outlook")]
+    public partial class register_data {
+        
+        private long reg_type_idField;
+        
+        private long register_idField;
+        
+        private long location_idField;
+        
+        /// <remarks/>
+        public long reg_type_id {
+            get {
+                return this.reg_type_idField;
+            }
+            set {
+                this.reg_type_idField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public long register_id {
+            get {
+                return this.register_idField;
+            }
+            set {
+                this.register_idField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public long location_id {
+            get {
+                return this.location_idField;
+            }
+            set {
+                this.location_idField = value;
+            }
+        }
+    }
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.9037.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.SoapTypeAttribute(Namespace="urn:Outlook")]
+    public partial class response2 {
+        
+        private item_data item_dataField;
+        
+        /// <remarks/>
+        public item_data item_data {
+            get {
+                return this.item_dataField;
+            }
+            set {
+                this.item_dataField = value;
+            }
+        }
+    }
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.9037.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.SoapTypeAttribute(Namespace="urn:Outlook")]
+    public partial class in_data3 {
+        
+        private user_data user_dataField;
+        
+        private search_data search_dataField;
+        
+        /// <remarks/>
+        public user_data user_data {
+            get {
+                return this.user_dataField;
+            }
+            set {
+                this.user_dataField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public search_data search_data {
+            get {
+                return this.search_dataField;
+            }
+            set {
+                this.search_dataField = value;
+            }
+        }
+    }
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.9037.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.SoapTypeAttribute(Namespace="urn:Outlook")]
+    public partial class search_data {
+        
+        private long answer_master_type_idField;
+        
+        private string search_stringField;
+        
+        /// <remarks/>
+        public long answer_master_type_id {
+            get {
+                return this.answer_master_type_idField;
+            }
+            set {
+                this.answer_master_type_idField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public string search_string {
+            get {
+                return this.search_stringField;
+            }
+            set {
+                this.search_stringField = value;
+            }
+        }
+    }
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.9037.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.SoapTypeAttribute(Namespace="urn:Outlook")]
+    public partial class response3 {
+        
+        private answer_master_item[] answer_master_itemsField;
+        
+        /// <remarks/>
+        public answer_master_item[] answer_master_items {
+            get {
+                return this.answer_master_itemsField;
+            }
+            set {
+                this.answer_master_itemsField = value;
+            }
+        }
+    }
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.9037.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.SoapTypeAttribute(Namespace="urn:Outlook")]
+    public partial class answer_master_item {
+        
+        private long answer_master_item_idField;
+        
+        private string answer_master_item_titleField;
+        
+        /// <remarks/>
+        public long answer_master_item_id {
+            get {
+                return this.answer_master_item_idField;
+            }
+            set {
+                this.answer_master_item_idField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public string answer_master_item_title {
+            get {
+                return this.answer_master_item_titleField;
+            }
+            set {
+                this.answer_master_item_titleField = value;
+            }
+        }
+    }
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.9037.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.SoapTypeAttribute(Namespace="urn:Outlook")]
+    public partial class email_file {
+        
+        private string file_nameField;
+        
+        private byte[] file_contentField;
+        
+        private long file_field_idField;
+        
+        /// <remarks/>
+        public string file_name {
+            get {
+                return this.file_nameField;
+            }
+            set {
+                this.file_nameField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public byte[] file_content {
+            get {
+                return this.file_contentField;
+            }
+            set {
+                this.file_contentField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public long file_field_id {
+            get {
+                return this.file_field_idField;
+            }
+            set {
+                this.file_field_idField = value;
+            }
+        }
+    }
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.9037.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.SoapTypeAttribute(Namespace="urn:Outlook")]
+    public partial class classifiers_result {
+        
+        private long classifier_idField;
+        
+        private string classifier_nameField;
+        
+        /// <remarks/>
+        public long classifier_id {
+            get {
+                return this.classifier_idField;
+            }
+            set {
+                this.classifier_idField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public string classifier_name {
+            get {
+                return this.classifier_nameField;
+            }
+            set {
+                this.classifier_nameField = value;
+            }
+        }
+    }
+
+    /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9037.0")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]

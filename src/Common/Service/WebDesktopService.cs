@@ -33,7 +33,7 @@ namespace OutlookWebdesktopConnector.Common.Service
             var userData = new user_data
             {
                 user_name = identity.Name,
-                user_password = identity.Password.ToInsecureString()
+                user_password = identity.Password
             };
             return userData;
         }

@@ -1,6 +1,6 @@
 #pragma warning disable 1591
 
-namespace OutlookWebdesktopConnector.Common.WebReference {
+namespace OutlookWebdesktopConnector.Common.Service {
     using System;
     using System.Web.Services;
     using System.Diagnostics;
@@ -12,6 +12,10 @@ namespace OutlookWebdesktopConnector.Common.WebReference {
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.0.30319.17929")]
     public delegate void checkIDCompletedEventHandler(object sender, checkIDCompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.0.30319.17929")]
+    public delegate void classifierCompletedEventHandler(object sender, classifierCompletedEventArgs e);
     
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.0.30319.17929")]
@@ -113,6 +117,28 @@ namespace OutlookWebdesktopConnector.Common.WebReference {
             get {
                 this.RaiseExceptionIfNecessary();
                 return ((int)(this.results[0]));
+            }
+        }
+    }
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.0.30319.17929")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public partial class classifierCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        
+        private object[] results;
+        
+        internal classifierCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
+                base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        /// <remarks/>
+        public response5 Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((response5)(this.results[0]));
             }
         }
     }

@@ -1,4 +1,4 @@
-namespace OutlookWebdesktopConnector.Common.WebReference {
+namespace OutlookWebdesktopConnector.Common.Service {
     using System.Diagnostics;
     using System.Web.Services;
     using System.ComponentModel;
