@@ -14,7 +14,6 @@ namespace OutlookWebdesktopConnector.Common.Controls
     /// </summary>
     public partial class AttachmentControl : ControlBase, IWizardPage
     {
-        private readonly IWebDesktopService _webDesktopService;
         private readonly MailProcessor _mailProcessor;
         private readonly IWizardPage _parent;
         private readonly List<Attachment> _attachments;
@@ -24,7 +23,6 @@ namespace OutlookWebdesktopConnector.Common.Controls
 
         public AttachmentControl(IWebDesktopService webDesktopService, MailProcessor mailProcessor, IWizardPage parent)
         {
-            _webDesktopService = webDesktopService;
             _mailProcessor = mailProcessor;
             _parent = parent;
             _attachments = _mailProcessor.GetAttachments().ToList();
