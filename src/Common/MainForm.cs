@@ -47,8 +47,13 @@ namespace OutlookWebdesktopConnector.Common
             }
             catch (Exception ex)
             {
-                MessageBox.Show(ExceptionUtil.GetExceptionDetails(ex), "Viga!", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                ShowException(ex);
             }
+        }
+
+        public static void ShowException(Exception ex)
+        {
+            MessageBox.Show(ExceptionUtil.GetExceptionDetails(ex), "Viga!", MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
 
         private void MainForm_Shown(object sender, EventArgs e)

@@ -174,6 +174,16 @@ namespace Dhs
             var args = (object[])pair[0].Deserialize(reader, SoapEncNs);
             var result = Call(name, args, authority);
 
+            return Envelope(writer =>
+            {
+                writer.WriteAttributeString("encodingStyle", SoapNs, SoapEncNs);
+                pair[1].Serialize(writer, new[] { result }, null, SoapEncNs);
+            });
+        }
+
+        // A soap:Envelope whose Body the given action writes.
+        static byte[] Envelope(Action<XmlWriter> writeBody)
+        {
             var stream = new MemoryStream();
             using (var writer = XmlWriter.Create(stream, new XmlWriterSettings { Encoding = new UTF8Encoding(false) }))
             {
@@ -183,8 +193,7 @@ namespace Dhs
                 writer.WriteAttributeString("xmlns", "xsi", null, XmlSchema.InstanceNamespace);
                 writer.WriteAttributeString("xmlns", "xsd", null, XmlSchema.Namespace);
                 writer.WriteStartElement("Body", SoapNs);
-                writer.WriteAttributeString("encodingStyle", SoapNs, SoapEncNs);
-                pair[1].Serialize(writer, new[] { result }, null, SoapEncNs);
+                writeBody(writer);
                 writer.WriteEndElement();
                 writer.WriteEndElement();
             }
@@ -219,19 +228,13 @@ namespace Dhs
 
         static byte[] Fault(string message)
         {
-            var stream = new MemoryStream();
-            using (var writer = XmlWriter.Create(stream, new XmlWriterSettings { Encoding = new UTF8Encoding(false) }))
+            return Envelope(writer =>
             {
-                writer.WriteStartElement("soap", "Envelope", SoapNs);
-                writer.WriteStartElement("Body", SoapNs);
                 writer.WriteStartElement("Fault", SoapNs);
                 writer.WriteElementString("faultcode", "", "soap:Server");
                 writer.WriteElementString("faultstring", "", message);
                 writer.WriteEndElement();
-                writer.WriteEndElement();
-                writer.WriteEndElement();
-            }
-            return stream.ToArray();
+            });
         }
 
         object Call(string name, object[] args, string authority)

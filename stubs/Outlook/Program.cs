@@ -5,6 +5,7 @@
 using System;
 using System.Globalization;
 using System.IO;
+using System.Linq;
 using System.Net.Mail;
 using Microsoft.Office.Interop.Outlook;
 using OutlookWebdesktopConnector;
@@ -24,14 +25,20 @@ namespace OutlookStub
                 return 2;
             }
             var mailItem = ReadMail(args[0]);
-            for (var i = 1; i < args.Length; i++)
+            foreach (var attachment in args.Skip(1))
             {
-                var inline = args[i].StartsWith(InlinePrefix, StringComparison.Ordinal);
-                var path = inline ? args[i].Substring(InlinePrefix.Length) : args[i];
-                mailItem.Attachments.Add(new StubAttachment(path, OlAttachmentType.olByValue, inline ? 4 : 0, i));
+                Attach(mailItem, attachment);
             }
             ThisAddIn.SendToDhs(mailItem);
             return 0;
+        }
+
+        /// <summary>Attaches a file, or with "inline:" before its path an image embedded in the body.</summary>
+        public static void Attach(StubMailItem mailItem, string attachment)
+        {
+            var inline = attachment.StartsWith(InlinePrefix, StringComparison.Ordinal);
+            var path = inline ? attachment.Substring(InlinePrefix.Length) : attachment;
+            mailItem.Attachments.Add(new StubAttachment(path, OlAttachmentType.olByValue, inline ? 4 : 0, mailItem.Attachments.Count + 1));
         }
 
         public static StubMailItem ReadMail(string mailFile)

@@ -6,7 +6,6 @@ using System.Net.Sockets;
 using System.Text;
 using System.Windows.Forms;
 using Dhs;
-using Microsoft.Office.Interop.Outlook;
 using OutlookStub;
 using OutlookWebdesktopConnector.Common;
 using OutlookWebdesktopConnector.Common.Properties;
@@ -51,8 +50,7 @@ namespace OutlookWebdesktopConnector.Tests
             mail.PropertyAccessor.Properties[StubPropertyAccessor.InternetMessageId] = "<" + Guid.NewGuid() + "@example.ee>";
             foreach (var name in attachments)
             {
-                var inline = name.StartsWith("inline:");
-                mail.Attachments.Add(new StubAttachment(Sample(name.Replace("inline:", "")), OlAttachmentType.olByValue, inline ? 4 : 0, mail.Attachments.Count + 1));
+                OutlookStub.Program.Attach(mail, name.StartsWith("inline:") ? "inline:" + Sample(name.Substring("inline:".Length)) : Sample(name));
             }
             return mail;
         }

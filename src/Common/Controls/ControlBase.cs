@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using OutlookWebdesktopConnector.Utils;
 
 namespace OutlookWebdesktopConnector.Common.Controls
 {
@@ -16,7 +15,7 @@ namespace OutlookWebdesktopConnector.Common.Controls
 
         protected void HandleException(Exception ex)
         {
-            MessageBox.Show(ExceptionUtil.GetExceptionDetails(ex), "Viga!", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            MainForm.ShowException(ex);
         }
     }
 }
