@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Runtime.InteropServices;
 using Microsoft.Office.Interop.Outlook;
 
 namespace OutlookWebdesktopConnector.Common
@@ -13,8 +14,8 @@ namespace OutlookWebdesktopConnector.Common
         const string PR_INTERNET_MESSAGE_ID = "http://schemas.microsoft.com/mapi/proptag/0x1035001E";
 
         /// <summary>
-        /// Keeps only attachments whose attach flags are 0, leaving out items with any flag set,
-        /// such as images rendered inside the message body.
+        /// Keeps only attachments whose attach flags are 0 or missing, leaving out items with any flag
+        /// set, such as images rendered inside the message body.
         /// </summary>
         public static IEnumerable<Attachment> GetAttachments(this MailItem mailItem)
         {
@@ -22,7 +23,18 @@ namespace OutlookWebdesktopConnector.Common
             
             return 
                 mailItem.Attachments.Cast<Attachment>()
-                    .Select(attachment => new { attachment, flags = (int) attachment.PropertyAccessor.GetProperty(PR_ATTACH_FLAGS) })
+                    .Select(attachment =>
+                    {
+                        // An attachment that doesn't carry the attach-flags property has no flags set.
+                        try
+                        {
+                            return new { attachment, flags = (int) attachment.PropertyAccessor.GetProperty(PR_ATTACH_FLAGS) };
+                        }
+                        catch (COMException)
+                        {
+                            return new { attachment, flags = 0 };
+                        }
+                    })
                     .Where(a => a.flags == 0)
                     .Select(a => a.attachment);
         }

@@ -90,10 +90,11 @@ namespace OutlookWebdesktopConnector.Common {
                 var cancelled = false;
                 var userData = GetUserData();
                 if (string.IsNullOrEmpty(userData.user_name) || string.IsNullOrEmpty(userData.user_password)) {
-                    var authForm = new AuthenticationForm();
-                    authForm.ShowDialog();
-                    if (authForm.DialogResult == DialogResult.Cancel) {
-                        cancelled = true;
+                    using (var authForm = new AuthenticationForm()) {
+                        authForm.ShowDialog();
+                        if (authForm.DialogResult == DialogResult.Cancel) {
+                            cancelled = true;
+                        }
                     }
                 }
                 try {
@@ -103,9 +104,10 @@ namespace OutlookWebdesktopConnector.Common {
                     if (!ex.Message.ToLower().Contains("user authentication failed")
                         && !ex.Message.ToLower().Contains("user data are underspecified")) throw;
                     if (cancelled) throw;
-                    var authForm = new AuthenticationForm();
-                    authForm.ShowDialog();
-                    if (authForm.DialogResult == DialogResult.Cancel) throw;
+                    using (var authForm = new AuthenticationForm()) {
+                        authForm.ShowDialog();
+                        if (authForm.DialogResult == DialogResult.Cancel) throw;
+                    }
                 }
             }
         }

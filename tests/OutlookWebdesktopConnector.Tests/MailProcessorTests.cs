@@ -69,7 +69,10 @@ namespace OutlookWebdesktopConnector.Tests
         [Fact]
         public void AnImageEmbeddedInTheBodyIsNoAttachment()
         {
-            var processor = new MailProcessor(TestDhs.Mail("taotlus.txt", "inline:logo.png", "volikiri.txt"), _service);
+            var mail = TestDhs.Mail("taotlus.txt", "inline:logo.png", "volikiri.txt");
+            // An attachment without the attach-flags property is a regular one.
+            ((StubPropertyAccessor) mail.Attachments.Item(3).PropertyAccessor).Properties.Remove(StubPropertyAccessor.AttachFlags);
+            var processor = new MailProcessor(mail, _service);
 
             Assert.Equal(new[] { "taotlus.txt", "volikiri.txt" }, processor.GetAttachments().Select(a => a.FileName));
         }

@@ -1,8 +1,11 @@
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
 using System.Reflection;
 using System.Windows.Forms;
 using OutlookWebdesktopConnector.Common;
 using OutlookWebdesktopConnector.Common.Controls;
+using OutlookWebdesktopConnector.Common.Properties;
 using Xunit;
 
 namespace OutlookWebdesktopConnector.Tests
@@ -54,6 +57,26 @@ namespace OutlookWebdesktopConnector.Tests
                     Assert.Contains("Põhidokument: taotlus.txt", page);
                     Assert.Equal("Sulge", TestDhs.Find<Button>(form, "btnNext").Text);
                     Ui.Click(form, "btnNext");
+                });
+
+            // DHS can't be reached when the mail is sent: the last page tells of the failure.
+            Ui.Run(() => ThisAddIn.SendToDhs(TestDhs.Mail("taotlus.txt")),
+                form => Ui.Click(form, "btnNext"),
+                form =>
+                {
+                    TestDhs.Find<ListBox>(form, "lbxDataType").SelectedIndex = 0;
+                    TestDhs.Find<ListBox>(form, "lbxCounter").SelectedIndex = 0;
+                    TestDhs.Find<ListBox>(form, "lbxLocation").SelectedIndex = 0;
+                    var closed = new TcpListener(IPAddress.Loopback, 0);
+                    closed.Start();
+                    Settings.Default["ServiceUrl"] = "http://localhost:" + ((IPEndPoint) closed.LocalEndpoint).Port + "/";
+                    closed.Stop();
+                    Ui.Click(form, "btnNext");
+                },
+                form =>
+                {
+                    Assert.Equal("Viga! Saatmine ebeõnnestus.", TestDhs.Find<Label>(form, "lblProgress").Text);
+                    Ui.Click(form, "btnCancel");
                 });
         }
         [Fact]

@@ -78,8 +78,6 @@ namespace OutlookWebdesktopConnector.Common.Controls
             {
                 lblProgress.Text = "Viga! Saatmine ebeõnnestus.";
                 lblProgress.ForeColor = System.Drawing.Color.Red;
-                // The label shows the failure first; the exception still propagates out of Load.
-                throw;
             }
             finally
             {

@@ -155,9 +155,11 @@ namespace OutlookWebdesktopConnector.Common.Service
 
         protected virtual bool ShowAuthenticationDialog()
         {
-            var form = new AuthenticationForm();
-            form.ShowDialog();
-            return form.DialogResult == DialogResult.OK;
+            using (var form = new AuthenticationForm())
+            {
+                form.ShowDialog();
+                return form.DialogResult == DialogResult.OK;
+            }
         }
 
         public response3 SearchAnswerMasterDocument(string searchTerm, long answerMasterTypeId)
