@@ -26,12 +26,18 @@ namespace OutlookWebdesktopConnector.Tests
 
         static TestDhs()
         {
+            Server = new DhsServer(Path.Combine(BaseDir, "dhs-data.xml"), FreePort());
+            Server.Start();
+        }
+
+        /// <summary>A port of this machine that nothing listens on.</summary>
+        public static int FreePort()
+        {
             var probe = new TcpListener(IPAddress.Loopback, 0);
             probe.Start();
             var port = ((IPEndPoint) probe.LocalEndpoint).Port;
             probe.Stop();
-            Server = new DhsServer(Path.Combine(BaseDir, "dhs-data.xml"), port);
-            Server.Start();
+            return port;
         }
 
         /// <summary>Points the add-in at the stand-in and stores the given user as the settings would.</summary>

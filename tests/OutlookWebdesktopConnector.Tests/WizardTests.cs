@@ -1,6 +1,4 @@
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
 using System.Reflection;
 using System.Windows.Forms;
 using OutlookWebdesktopConnector.Common;
@@ -45,9 +43,7 @@ namespace OutlookWebdesktopConnector.Tests
                 form => Ui.Click(form, "btnNext"),
                 form =>
                 {
-                    TestDhs.Find<ListBox>(form, "lbxDataType").SelectedIndex = 0;
-                    TestDhs.Find<ListBox>(form, "lbxCounter").SelectedIndex = 0;
-                    TestDhs.Find<ListBox>(form, "lbxLocation").SelectedIndex = 0;
+                    SelectFirstTypeRegisterAndLocation(form);
                     Ui.Click(form, "btnNext");
                 },
                 form =>
@@ -64,13 +60,8 @@ namespace OutlookWebdesktopConnector.Tests
                 form => Ui.Click(form, "btnNext"),
                 form =>
                 {
-                    TestDhs.Find<ListBox>(form, "lbxDataType").SelectedIndex = 0;
-                    TestDhs.Find<ListBox>(form, "lbxCounter").SelectedIndex = 0;
-                    TestDhs.Find<ListBox>(form, "lbxLocation").SelectedIndex = 0;
-                    var closed = new TcpListener(IPAddress.Loopback, 0);
-                    closed.Start();
-                    Settings.Default["ServiceUrl"] = "http://localhost:" + ((IPEndPoint) closed.LocalEndpoint).Port + "/";
-                    closed.Stop();
+                    SelectFirstTypeRegisterAndLocation(form);
+                    Settings.Default["ServiceUrl"] = "http://localhost:" + TestDhs.FreePort() + "/";
                     Ui.Click(form, "btnNext");
                 },
                 form =>
@@ -79,6 +70,14 @@ namespace OutlookWebdesktopConnector.Tests
                     Ui.Click(form, "btnCancel");
                 });
         }
+
+        private static void SelectFirstTypeRegisterAndLocation(Form form)
+        {
+            TestDhs.Find<ListBox>(form, "lbxDataType").SelectedIndex = 0;
+            TestDhs.Find<ListBox>(form, "lbxCounter").SelectedIndex = 0;
+            TestDhs.Find<ListBox>(form, "lbxLocation").SelectedIndex = 0;
+        }
+
         [Fact]
         public void AReplyIsSentForTheOriginalDocumentChosenFromTheSearch()
         {
@@ -124,9 +123,7 @@ namespace OutlookWebdesktopConnector.Tests
                 form => Ui.Click(form, "btnNext"),
                 form =>
                 {
-                    TestDhs.Find<ListBox>(form, "lbxDataType").SelectedIndex = 0;
-                    TestDhs.Find<ListBox>(form, "lbxCounter").SelectedIndex = 0;
-                    TestDhs.Find<ListBox>(form, "lbxLocation").SelectedIndex = 0;
+                    SelectFirstTypeRegisterAndLocation(form);
                     Ui.Click(form, "btnNext");
                 },
                 form =>
