@@ -99,9 +99,9 @@ namespace OutlookWebdesktopConnector.Common
         /// <summary>
         /// Returns the Internet Message-ID header, or null when the property is not a string.
         /// </summary>
-        public static string GetMessageId(this MailItem _mailItem)
+        public static string GetMessageId(this MailItem mailItem)
         {
-            return _mailItem.PropertyAccessor.GetProperty(PR_INTERNET_MESSAGE_ID) as string;
+            return mailItem.PropertyAccessor.GetProperty(PR_INTERNET_MESSAGE_ID) as string;
         }
     }
 }

@@ -23,7 +23,7 @@ namespace OutlookWebdesktopConnector.Common.Service
             return fileField != null && fileField.Name == Name && fileField.Id == Id && fileField.IsDefaultFileField == IsDefaultFileField && fileField.IsSingleFileField == IsSingleFileField;
         }
         
-        public static FileField Parse(file  file) {
+        public static FileField Parse(file file) {
             var filename = file.file_field_name;
             var fileId = file.file_field_id;
             var defaultFilefieldStatus = file.file_field_status;
@@ -37,18 +37,18 @@ namespace OutlookWebdesktopConnector.Common.Service
                 throw new Exception($"Server tagastas vale 'ühefailiväli/mitmefailiväli' koodi: '{filefieldTypeStatus}'. Välja nimi: '{filename}', id: '{fileId}'");
             }
 
-            var ff = new FileField()
+            var fileField = new FileField()
             {
                 Name = filename,
                 Id = fileId,
                 IsDefaultFileField = defaultFilefieldStatus == 1,
                 IsSingleFileField = filefieldTypeStatus == 1,
             };
-            if (ff.IsDefaultFileField && ff.IsSingleFileField)
+            if (fileField.IsDefaultFileField && fileField.IsSingleFileField)
             {
                 throw new Exception(string.Format("Server tagastas failivälja '{0}', mis on vaikimisi valitud, kuid ainult ühefaili väli.", filename));
             }
-            return ff;
+            return fileField;
         }
     }
 }

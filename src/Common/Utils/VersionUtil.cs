@@ -15,9 +15,8 @@ namespace OutlookWebdesktopConnector.Common.Utils
 
         public static string GetAssemblyPath(Assembly assembly)
         {
-            string filePath = assembly.CodeBase;
             // CodeBase is a file URI; LocalPath turns it into a disk path.
-            return new Uri(filePath).LocalPath;
+            return new Uri(assembly.CodeBase).LocalPath;
         }
 
         public static Version GetAssemblyVersion()
