@@ -29,10 +29,9 @@ namespace OutlookWebdesktopConnector.Common {
             } else {
                 ServicePointManager.ServerCertificateValidationCallback = null;
             }
-            var client = new Outlook {
+            return new Outlook {
                 Url = Properties.Settings.Default.ServiceUrl
             };
-            return client;
         }
 
         public user_data GetUserData() {
@@ -45,14 +44,13 @@ namespace OutlookWebdesktopConnector.Common {
 
         public bool CheckMessageIdForDuplicate(string messageId) {
             using (var client = GetClient()) {
-                var result = client.checkID(messageId);
-                return result == 1;
+                return client.checkID(messageId) == 1;
             }
         }
 
         public RegType[] GetEmailDocumentRegTypes() {
             var typesResponse = GetEmailDocumentTypesResponse();
-            var types = typesResponse.reg_types.Select(rt =>
+            return typesResponse.reg_types.Select(rt =>
                 new RegType {
                     Id = rt.reg_type_id,
                     Name = rt.reg_type_name,
@@ -61,19 +59,17 @@ namespace OutlookWebdesktopConnector.Common {
                     Locations = rt.locations.Select(l =>
                         new Classificator {Id = l.location_id, Name = l.location_name}).ToArray()
                 }).ToArray();
-            return types;
         }
 
         public RegType[] GetEmailDocumentAnswerTypes() {
             var typesResponse = GetEmailDocumentTypesResponse();
-            var types = typesResponse.answer_types.Select(at =>
+            return typesResponse.answer_types.Select(at =>
                 new RegType {
                     Id = at.answer_type_id,
                     Name = at.answer_type_name,
                     Counters = at.answer_master_types.Select(amt =>
                         new Classificator { Id = amt.answer_master_type_id, Name = amt.answer_master_type_name}).ToArray()
                 }).ToArray();
-            return types;
         }
 
         private response1 GetEmailDocumentTypesResponse() {

@@ -30,20 +30,18 @@ namespace OutlookWebdesktopConnector.Common.Service
         private user_data GetUserData()
         {
             var identity = IdentityManager.CurrentIdentity;
-            var userData = new user_data
+            return new user_data
             {
                 user_name = identity.Name,
                 user_password = identity.Password
             };
-            return userData;
         }
 
         public bool CheckMessageIdForDuplicate(string messageId)
         {
             using (var client = GetClient())
             {
-                var checkIDResult = client.checkID(messageId);
-                return checkIDResult == 1;
+                return client.checkID(messageId) == 1;
             }
         }
 
@@ -117,8 +115,7 @@ namespace OutlookWebdesktopConnector.Common.Service
                 var userData = GetUserData();
                 if (string.IsNullOrEmpty(userData.user_name) || string.IsNullOrEmpty(userData.user_password))
                 {
-                    var result = ShowAuthenticationDialog();
-                    if (result)
+                    if (ShowAuthenticationDialog())
                     {
                         userData = GetUserData();
                     }
@@ -139,8 +136,7 @@ namespace OutlookWebdesktopConnector.Common.Service
                         {
                             throw;
                         }
-                        var result = ShowAuthenticationDialog();
-                        if (!result)
+                        if (!ShowAuthenticationDialog())
                         {
                             throw;
                         }
